@@ -36,9 +36,9 @@ public class Level
 
     public void Frames(int count) { for (int i = 0; i < count; i++) { Send("Update"); Time.time += Time.deltaTime; } }
 
-    public void Touch(GameObject target, GameObject other, string message = "OnTriggerEnter") => target.SendMessage(message, new Collider { gameObject = other });
-
-    public void Collide(GameObject target, GameObject other) => target.SendMessage("OnCollisionStay", new Collision { gameObject = other });
+    // A trigger gets the other object's Collider, OnCollisionStay a Collision.
+    public void Touch(GameObject target, GameObject other, string message = "OnTriggerEnter") =>
+        target.SendMessage(message, message == "OnCollisionStay" ? new Collision { gameObject = other } : new Collider { gameObject = other });
 
     public static void Main() => new Level().Play();
 

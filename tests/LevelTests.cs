@@ -48,9 +48,9 @@ public class LevelTests : Level
     public void StrayUntaggedObjectsAreRemoved()
     {
         GameObject stray = new(), other = new();
-        Collide(star, stray);
+        Touch(star, stray, "OnCollisionStay");
         Touch(bar, other);
-        Collide(star, player);
+        Touch(star, player, "OnCollisionStay");
         Assert.False(stray || other);
         Assert.True(player);
     }
