@@ -8,8 +8,8 @@ public class BarJump : MonoBehaviour
     GameObject player;
     UIGame ui;
 
-    int ii;
-    float vr;
+    int hit;
+    float fallTime;
 
     // Use this for initialization
     void Start()
@@ -27,15 +27,15 @@ public class BarJump : MonoBehaviour
     void Update()
     {
 
-        // ii is never reset once set, so after one second Complete(false, 0) repeats every frame.
-        if (ii == 1)
+        // hit is never reset once set, so after one second Complete(false, 0) repeats every frame.
+        if (hit == 1)
         {
 
             player.GetComponent<Animator>().SetInteger("anim", 11);
 
-            vr += Time.deltaTime;
+            fallTime += Time.deltaTime;
 
-            if (vr > 1f)
+            if (fallTime > 1f)
             {
 
                 ui.Complete(false, 0);
@@ -54,7 +54,7 @@ public class BarJump : MonoBehaviour
         if (col.gameObject.tag.Equals("Player") && player.GetComponent<Animator>().GetInteger("anim") != 2)
         {
 
-            ii = 1;
+            hit = 1;
 
             player.GetComponent<Animator>().SetInteger("anim", 11);
 
