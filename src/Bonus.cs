@@ -27,11 +27,11 @@ public class Bonus : MonoBehaviour
         {
 
             // The effect spawns 2 up and 2 ahead of the star and lives one second.
-            Vector3 j = new Vector3(transform.position.x, transform.position.y + 2, transform.position.z + 2);
+            Vector3 effectPosition = new Vector3(transform.position.x, transform.position.y + 2, transform.position.z + 2);
 
-            GameObject g = Instantiate(anim, j, transform.rotation);
+            GameObject effect = Instantiate(anim, effectPosition, transform.rotation);
 
-            Destroy(g, 1f);
+            Destroy(effect, 1f);
 
             starscount++;
 
