@@ -1,4 +1,4 @@
-// The start: does the engine's part for the level.
+// Does the engine's part for the level.
 using System.Collections.Generic;
 using UnityEngine;
 
